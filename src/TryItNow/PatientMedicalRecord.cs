@@ -11,8 +11,8 @@ namespace TryItNow
 		string middleName = "M";
 		string emailAddress = "applicant@mail.example";
 
-		string[] AllDiagnosis = new string[] { "901.1", "904.23", "111.23"  };
-		string[] AllDiagnosisDescription = new string[] { "Hangnail", "Bad cough", "Upset tummy" };
+		string[] allDiagnosis = new string[] { "901.1", "904.23", "111.23"  };
+		string[] allDiagnosisDescription = new string[] { "Hangnail", "Bad cough", "Upset tummy" };
 
 		string lastProcedure = "eye lid lift";
 		string[] allProcedures = new string[] { "eye lid lift", "tummy tuck" };
@@ -76,15 +76,15 @@ namespace TryItNow
 		[DataMember]
 		public string[] AllDiagnosis1
 		{
-			get { return AllDiagnosis; }
-			set { AllDiagnosis = value; }
+			get { return allDiagnosis; }
+			set { allDiagnosis = value; }
 		}
 
 		[DataMember]
 		public string[] AllDiagnosisDescription1
 		{
-			get { return AllDiagnosisDescription; }
-			set { AllDiagnosisDescription = value; }
+			get { return allDiagnosisDescription; }
+			set { allDiagnosisDescription = value; }
 		}
 
 		[DataMember]
